@@ -14,7 +14,7 @@ namespace GalriFen
      public database()
      {
        
-            string configFile = Environment.CurrentDirectory + "\\config.ini";
+            string configFile = System.IO.Path.Combine(Environment.CurrentDirectory, "config.ini");
             iniDosya ini = new iniDosya(configFile);
             string host, dbname, user, pass;
             host = ini.oku("database", "host");
