@@ -5,21 +5,17 @@ namespace GalriFen
     // Reads an INI file as kernel32's GetPrivateProfileString would; that is not there under Mono.
     class iniDosya
     {
-        private string dosya;
+        private string[] satirlar;
 
         public iniDosya(string path)
         {
-            dosya = path;
+            satirlar = File.Exists(path) ? File.ReadAllLines(path) : new string[0];
         }
 
         public string oku(string section, string key)
         {
-            if (!File.Exists(dosya))
-            {
-                return "";
-            }
             string bolum = null;
-            foreach (string satir in File.ReadAllLines(dosya))
+            foreach (string satir in satirlar)
             {
                 string s = satir.Trim();
                 string[] anahtar = s.Split(new char[] { '=' }, 2);
