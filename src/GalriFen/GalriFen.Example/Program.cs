@@ -14,7 +14,10 @@ namespace GalriFen
             foreach (string arg in args)
             {
                 string[] arac = arg.Split(new char[] { '=' }, 2);
-                db.insert("INSERT INTO arac (marka, tarih) VALUES ('" + arac[0] + "', '" + db.getSQLDate(arac[1]) + "')");
+                MySqlCommand ekle = new MySqlCommand("INSERT INTO arac (marka, tarih) VALUES (@marka, @tarih)", db.connect);
+                ekle.Parameters.AddWithValue("@marka", arac[0]);
+                ekle.Parameters.AddWithValue("@tarih", db.getSQLDate(arac[1]));
+                ekle.ExecuteNonQuery();
             }
 
             ComboBox combo = new ComboBox();
