@@ -107,8 +107,8 @@ namespace GalriFen
                 while (res.Read())
                 {
                     q = new ComboboxItem();
-                    q.Value = res[cList[0].ToString()].ToString();
-                    q.Text = res[cList[1].ToString()].ToString();
+                    q.Value = res[cList[0]].ToString();
+                    q.Text = res[cList[1]].ToString();
                     combo.Items.Add(q);
                 }
                 res.Close();
