@@ -62,7 +62,7 @@ namespace GalriFen
             {
                 connect.Open();
             }
-            var res =   cmd.ExecuteNonQueryAsync();
+            cmd.ExecuteNonQueryAsync();
 
             return cmd;
         }
@@ -76,7 +76,7 @@ namespace GalriFen
             {
                 connect.Open();
             }
-            var res = command.ExecuteNonQuery();
+            command.ExecuteNonQuery();
             return command;
            
        
