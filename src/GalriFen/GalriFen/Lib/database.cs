@@ -95,11 +95,11 @@ namespace GalriFen
             }
           
            
-            string extTable = "SELECT " + data[1] + " FROM " + table + " " + selQuery;
+            string queryText = "SELECT " + data[1] + " FROM " + table + " " + selQuery;
           
             try
             {
-               MySqlDataReader res = query(extTable);
+               MySqlDataReader res = query(queryText);
                 ComboboxItem q = new ComboboxItem();
                 q.Value = "0";
                 q.Text = "Seçiniz";
